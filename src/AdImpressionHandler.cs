@@ -1,0 +1,10 @@
+using UnityEngine.Events;
+
+namespace UnityEngine.GameGrowth
+{
+    /// <summary>
+    /// Handler to listen to <c>OnAdImpressionData</c>.
+    /// </summary>
+    [System.Serializable]
+    public class AdImpressionHandler : UnityEngine.Events.UnityEvent<AdImpressionData>{}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace UnityEngine.GameGrowth
+{
+    public class RuntimeExample
+    {
+    }
+}
