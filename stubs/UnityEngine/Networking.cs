@@ -54,17 +54,11 @@ namespace UnityEngine.Networking
             {
                 using (var request = new HttpRequestMessage(new HttpMethod(m_Method), RequestUri()))
                 {
-                    if (m_UploadHandler != null)
-                    {
-                        request.Content = new ByteArrayContent(m_UploadHandler.data);
-                    }
+                    request.Content = new ByteArrayContent(m_UploadHandler.data);
                     using (var response = await k_Client.SendAsync(request))
                     {
                         responseCode = (long)response.StatusCode;
-                        if (m_DownloadHandler != null)
-                        {
-                            m_DownloadHandler.data = await response.Content.ReadAsByteArrayAsync();
-                        }
+                        m_DownloadHandler.data = await response.Content.ReadAsByteArrayAsync();
                         if (responseCode >= 400)
                         {
                             isHttpError = true;
