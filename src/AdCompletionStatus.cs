@@ -25,7 +25,7 @@ namespace UnityEngine.GameGrowth
             s_EventExportValues = new Dictionary<AdCompletionStatus, string>();
             foreach (AdCompletionStatus status in System.Enum.GetValues(typeof(AdCompletionStatus)))
             {
-                s_EventExportValues.Add(status, status.ToString().ToUpper());
+                s_EventExportValues.Add(status, status.ToString().ToUpperInvariant());
             }
         }
 

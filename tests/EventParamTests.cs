@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.Loader;
 using UnityEngine.GameGrowth;
 using Xunit;
 
@@ -14,6 +16,21 @@ namespace GameGrowth.Tests
             Assert.Equal("PARTIAL", AdCompletionStatus.Partial.ExportForEvent());
             Assert.Equal("INCOMPLETE", AdCompletionStatus.Incomplete.ExportForEvent());
             Assert.Throws<KeyNotFoundException>(() => ((AdCompletionStatus)7).ExportForEvent());
+
+            // A fresh copy of the library fills its lookup under a Turkish culture, whose upper case
+            // of i is dotted.
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+                var library = new AssemblyLoadContext("Turkish", true).LoadFromAssemblyPath(typeof(AdCompletionStatus).Assembly.Location);
+                var partial = Enum.ToObject(library.GetType(typeof(AdCompletionStatus).FullName), AdCompletionStatus.Partial);
+                Assert.Equal("PARTIAL", library.GetType(typeof(AdCompletionStatusExtensions).FullName).GetMethod("ExportForEvent").Invoke(null, new[] { partial }));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
