@@ -55,6 +55,7 @@ namespace UnityEngine.GameGrowth
                     responseText = downloadHandler.text,
                     data = downloadHandler.data
                 });
+                sendIdsRequest.Dispose();
             };
         }
 

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         const string k_HostVariable = "WEB_REQUEST_HOST";
         static readonly HttpClient k_Client = new HttpClient();
@@ -72,6 +72,13 @@ namespace UnityEngine.Networking
                 isNetworkError = true;
                 error = e.Message;
             }
+        }
+
+        /// <summary>
+        /// The engine frees the request's native memory and its handlers here; the stand-in holds none.
+        /// </summary>
+        public void Dispose()
+        {
         }
 
         Uri RequestUri()
