@@ -1,5 +1,3 @@
-using UnityEngine.GameGrowth;
-
 namespace UnityEngine.GameGrowth
 {
     /// <summary>

@@ -6,5 +6,5 @@ namespace UnityEngine.GameGrowth
     /// Handler to listen to <c>OnAdImpressionData</c>.
     /// </summary>
     [System.Serializable]
-    public class AdImpressionHandler : UnityEngine.Events.UnityEvent<AdImpressionData>{}
+    public class AdImpressionHandler : UnityEvent<AdImpressionData>{}
 }

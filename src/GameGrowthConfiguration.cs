@@ -5,7 +5,7 @@ namespace UnityEngine.GameGrowth
     /// <summary>
     /// Configuration settings for GameGrowth
     /// </summary>
-    public class GameGrowthConfiguration : UnityEngine.ScriptableObject
+    public class GameGrowthConfiguration : ScriptableObject
     {
         /// <summary>
         /// Asset path kept as a constant. Moving the asset requires updating this path.
