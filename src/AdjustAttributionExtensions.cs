@@ -19,12 +19,12 @@ namespace UnityEngine.GameGrowth
         public const string trackerNameParamName = "adjAttrTrackerName";
         public const string trackerTokenParamName = "adjAttrTrackerToken";
 
-         /// <summary>
-         /// The length limits are 72 for channel and activity kind, 255 for ad group, campaign,
-         /// creative and network, and 4096 for tracker name and token. Values are cut to these
-         /// through GetStringValue.
-         /// </summary>
-         static readonly DeltaDnaEventParam m_AcquisitionChannelParam = new DeltaDnaEventParam() { name = acquisitionChannelParamName, maxLength = 72 };
+        /// <summary>
+        /// The length limits are 72 for channel and activity kind, 255 for ad group, campaign,
+        /// creative and network, and 4096 for tracker name and token. Values are cut to these
+        /// through GetStringValue.
+        /// </summary>
+        static readonly DeltaDnaEventParam m_AcquisitionChannelParam = new DeltaDnaEventParam() { name = acquisitionChannelParamName, maxLength = 72 };
         /// <summary>
         /// Returns a shared instance. Its setters are public, so changing maxLength affects every
         /// caller.
